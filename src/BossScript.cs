@@ -34,8 +34,8 @@ public class BossScript : MonoBehaviour
     void Start()
     {
         // Read only here, so a level saved to PlayerPrefs later in the scene does not change the
-        // briefing. A missing key gives 0, which matches no case below.
-        level = PlayerPrefs.GetInt("LevelPanel");
+        // briefing. The level is saved under "LevelNumber" when it is chosen from the menu.
+        level = PlayerPrefs.GetInt("LevelNumber");
     }
 
 
