@@ -220,6 +220,8 @@ public class GamePlay : MonoBehaviour
 
 		Score = 0;
 
+		Particles.LevelThreeCheck = false;
+
 		Timer = 0;
 
 		if (PlayerPrefs.GetInt ("LevelNumber") == 1) {
@@ -817,9 +819,9 @@ public class GamePlay : MonoBehaviour
 		// holds.
 		Timer -= Time.deltaTime;
 		float minutes = Mathf.Floor (Timer / 60f);
-		// Example: Timer = 125.4 gives minutes = 2 and seconds = round(5.4) = 5, shown as " 02 :
-		// 05".
-		float seconds = Mathf.RoundToInt (Timer % 60f);
+		// Example: Timer = 125.4 gives minutes = 2 and seconds = floor(5.4) = 5, shown as " 02 :
+		// 05". Rounding would show 59.6 s as 60.
+		float seconds = Mathf.Floor (Timer % 60f);
 		if (Timer <= 0) {
 			TimerText.text = string.Format ("00 : 00");
 		}

@@ -13,8 +13,6 @@ public class Particles : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // Static flag; it is reset by each instance's Start, so it clears on every scene load.
-        LevelThreeCheck = false;
         MoveBehaviourScript = FindObjectOfType<MoveBehaviour>();
        
        PSbool = true;
