@@ -104,7 +104,7 @@ public static class Scenes
         gp.CompletePnl = Hidden(Make(canvas, "CompletePnl"));
         gp.FailPnl = Hidden(Make(canvas, "FailPnl"));
         gp.PausePnl = Hidden(Make(canvas, "PausePnl"));
-        gp.RatePnl = Hidden(Make(canvas, "RatePnl"));
+        gp.RatePnl = Hidden(Make(gp.GamePnl, "RatePnl"));
         gp.DesPnl = Make(canvas, "DesPnl");
         gp.DiscriptionText = Label(gp.DesPnl, "Description");
         Button(gp.DesPnl, "Desok", gp.Desok);
@@ -237,7 +237,7 @@ public static class Scenes
         var car = At(Make(null, "Car", typeof(MoveObjects), typeof(NavMeshAgent), typeof(Animation), typeof(BoxCollider)), -100, 10, -100);
         for (int i = 1; i <= 4; i++) Make(car, "Wheel" + i, typeof(wheelRotate));
         car.GetComponent<MoveObjects>().points = Path("CarPoint", -100, -100, -60, -100, -60, -60, -100, -60);
-        Make(null, "Pedestrian", typeof(HumanAI), typeof(NavMeshAgent), typeof(Animator)).GetComponent<HumanAI>().Points = Path("WalkPoint", 50, 50, 60, 50, 60, 60);
+        At(Make(null, "Pedestrian", typeof(HumanAI), typeof(NavMeshAgent), typeof(Animator)), 50, 10, 40).GetComponent<HumanAI>().Points = Path("WalkPoint", 50, 50, 60, 50, 60, 60);
     }
 
     static GameObject Enemy(GameObject parent, string name, float x, float z)
