@@ -220,6 +220,8 @@ public class GamePlay : MonoBehaviour
 
 		Score = 0;
 
+		// Cleared once a mission here: a point's Start would clear it again when the green point is
+		// revealed.
 		Particles.LevelThreeCheck = false;
 
 		Timer = 0;

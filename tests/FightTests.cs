@@ -18,7 +18,7 @@ public class FightTests : Game
         Do("press Punch", "touch Fist Enemy1");
         Assert.Equal(7, enemy.Health);
         Assert.Contains(enemy.HitSound, enemy.HitAudioSource.played);
-        Assert.Single(Object.FindObjectsOfType<ParticleSystem>().Where(p => p.name == "HitParticle(Clone)"));
+        Assert.Single(Object.FindObjectsOfType<ParticleSystem>(), p => p.name == "HitParticle(Clone)");
         Do("wait 0.05");
         Assert.True(enemy.EnemyAnimator.GetBool("Hit"));
         Do("touch Foot Enemy1");

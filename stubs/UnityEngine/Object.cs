@@ -31,10 +31,7 @@ namespace UnityEngine
         {
             return GameObject.all.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().ToArray();
         }
-        public static Object FindObjectOfType(Type type)
-        {
-            return GameObject.all.Where(g => g.activeInHierarchy).SelectMany(g => g.components).FirstOrDefault(type.IsInstanceOfType);
-        }
+        public static Object FindObjectOfType(Type type) { return FindObjectsOfType<Component>().FirstOrDefault(type.IsInstanceOfType); }
     }
 
     public class GameObject : Object

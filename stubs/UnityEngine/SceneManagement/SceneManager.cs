@@ -50,7 +50,7 @@ namespace UnityEngine.SceneManagement
                 if (!mb.started && mb.enabled && Live(mb)) { mb.started = true; mb.Call("Start"); }
             foreach (var mb in Behaviours())
                 if (mb.started && mb.enabled && Live(mb)) mb.Call("Update");
-            foreach (var agent in GameObject.all.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<NavMeshAgent>().ToList())
+            foreach (var agent in Object.FindObjectsOfType<NavMeshAgent>())
                 if (agent.enabled) agent.Move(Time.deltaTime);
             foreach (var call in invokes.Where(i => i.due <= Time.time).ToList())
             {
@@ -85,10 +85,7 @@ namespace UnityEngine.SceneManagement
             routines.Add(r);
         }
 
-        static List<MonoBehaviour> Behaviours()
-        {
-            return GameObject.all.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
-        }
+        static MonoBehaviour[] Behaviours() { return Object.FindObjectsOfType<MonoBehaviour>(); }
 
         static bool Live(MonoBehaviour mb) { return mb && mb.gameObject.activeInHierarchy; }
 
