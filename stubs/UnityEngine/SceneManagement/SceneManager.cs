@@ -34,7 +34,7 @@ namespace UnityEngine.SceneManagement
             Time.timeSinceLevelLoad = 0f;
             current = index;
             scenes[index].build();
-            foreach (var mb in Behaviours().Where(mb => !mb.awoken)) { mb.awoken = true; mb.Call("Awake"); }
+            Awaken();
         }
 
         /// <summary>Advances one frame of the given length, in Unity's order.</summary>
@@ -44,8 +44,7 @@ namespace UnityEngine.SceneManagement
             Time.deltaTime = length * Time.timeScale;
             Time.time += Time.deltaTime;
             Time.timeSinceLevelLoad += Time.deltaTime;
-            foreach (var mb in Behaviours())
-                if (!mb.awoken && Live(mb)) { mb.awoken = true; mb.Call("Awake"); }
+            Awaken();
             foreach (var mb in Behaviours())
                 if (!mb.started && mb.enabled && Live(mb)) { mb.started = true; mb.Call("Start"); }
             foreach (var mb in Behaviours())
@@ -86,6 +85,13 @@ namespace UnityEngine.SceneManagement
         }
 
         static MonoBehaviour[] Behaviours() { return Object.FindObjectsOfType<MonoBehaviour>(); }
+
+        /// <summary>Calls Awake once on each component of an active object.</summary>
+        static void Awaken()
+        {
+            foreach (var mb in Behaviours())
+                if (!mb.awoken && Live(mb)) { mb.awoken = true; mb.Call("Awake"); }
+        }
 
         static bool Live(MonoBehaviour mb) { return mb && mb.gameObject.activeInHierarchy; }
 
