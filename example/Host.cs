@@ -36,6 +36,11 @@ public static class Host
                     if (button == null) return "press: no active button " + words[1];
                     button.onClick.Invoke();
                     return null;
+                case "slide":
+                    var slider = GameObject.Find(words[1])?.GetComponent<Slider>();
+                    if (slider == null) return "slide: no active slider " + words[1];
+                    slider.value = Number(words[2]);
+                    return null;
                 case "wait":
                     int frames = (int)Math.Round(Number(words[1]) / FrameLength);
                     for (int i = 0; i < frames; i++) SceneManager.Frame(FrameLength);
@@ -47,6 +52,9 @@ public static class Host
                 case "move":
                     Active(words[1]).transform.position = new Vector3(Number(words[2]), Number(words[3]), Number(words[4]));
                     return null;
+                case "where":
+                    var at = Active(words[1]).transform.position;
+                    return words[1] + " at " + string.Join(" ", new[] { at.x, at.y, at.z }.Select(v => Math.Round(v, 2).ToString(CultureInfo.InvariantCulture)));
                 case "event":
                     Active(words[1]).SendMessage(words[2], words.Length > 3 ? bool.Parse(words[3]) : null);
                     return null;
@@ -96,6 +104,7 @@ public static class Host
         var names = Object.FindObjectsOfType<Transform>().Select(t => t.name);
         text.AppendLine("panels: " + string.Join(", ", names.Where(n => n.EndsWith("Pnl") || n.EndsWith("Panel"))));
         text.AppendLine("buttons: " + string.Join(", ", Object.FindObjectsOfType<Button>().Select(b => b.name)));
+        text.AppendLine("sliders: " + string.Join(", ", Object.FindObjectsOfType<Slider>().Select(s => s.name + " " + s.value.ToString(CultureInfo.InvariantCulture))));
         foreach (var label in Object.FindObjectsOfType<Text>().Where(t => t.text != ""))
             text.AppendLine("text " + label.name + ": " + label.text);
         var health = Object.FindObjectOfType<HealthSystem>();

@@ -229,6 +229,9 @@ public static class Scenes
         hospital.DroDes = Hidden(Make(roots[7], "DropDes"));
         FlightPoint(roots[7], "Point7", 6000, 30, 40, Hidden(Make(roots[7], "L7Des")), Hidden(Make(roots[7], "L7Green")));
 
+        // L20 (210): seven flight points.
+        for (int i = 1; i <= 7; i++) FlightPoint(roots[20], "L20Point" + i, 19000, 30, 20 * i, null, null);
+
         // Shared by all levels: pickups, a car and a pedestrian.
         var health = Make(null, "HealthPickup", typeof(Health), typeof(BoxCollider));
         health.GetComponent<Health>().HealthC = health;

@@ -82,10 +82,7 @@ public class MenuTests : Game
     public void J4_SlidersAreSavedAndAppliedEveryFrame()
     {
         Launch();
-        Do("press Setting", "wait 0.05");
-        Menu.MusicSlider.value = 0.4f;
-        Menu.soundSlider.value = 0.25f;
-        Do("wait 0.1");
+        Do("press Setting", "wait 0.05", "slide MusicSlider 0.4", "slide SoundSlider 0.25", "wait 0.1");
         Assert.Equal(0.4f, PlayerPrefs.GetFloat("MusicVolume"));
         Assert.Equal(0.25f, PlayerPrefs.GetFloat("SoundVolume"));
         Assert.Equal(0.4f, Menu.MusicAudioSource.volume);

@@ -43,7 +43,7 @@ public class RuleTests : Game
         Launch();
         PlayerPrefs.SetInt("RateUs", 1);
         Do("press Play", "wait 0.1", "press Level20", "wait 5", "press Desok", "wait 0.1");
-        GamePlay.Score = 210;
+        for (int i = 1; i <= 7; i++) Do("touch L20Point" + i + " " + Player);
         Do("wait 3.2");
         Assert.True(Mission.CompletePnl.activeSelf);
         Assert.False(Mission.RatePnl.activeInHierarchy);
