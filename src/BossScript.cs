@@ -89,6 +89,8 @@ public class BossScript : MonoBehaviour
     {
             // Incremented before the switch, so the first OK press lands on case 1.
             count++;
+            // A line still typing stops here, so only the new line types.
+            StopAllCoroutines();
             // Level 1, and any level outside 2 to 10, has no lines, so OK leaves the greeting
             // panel open.
             switch (level)
@@ -102,8 +104,6 @@ public class BossScript : MonoBehaviour
                     case 1:
                         fullConvoText = string.Empty;//-- intilizing first
                         fullConvoText = "its not safe to hang around without any weapon..!!"; //--level 2 first convo
-                        // Starts a new coroutine without stopping the previous one; both then type
-                        // from the same static text.
                         StartCoroutine(ShowText());
                         break;
                     case 2:

@@ -76,7 +76,7 @@ public class EnemyAI : MonoBehaviour {
                 EnemyAnimator.SetBool("KickPunch", false);
                 agent.speed = 0;
             }
-            else if (sqrMag > 1 && sqrMag < 150)
+            else if (sqrMag > 5 && sqrMag < 150)
             {
                 agent.speed = 5;
                 // Each height band appears once with SpiderFly true and once with it false, so the

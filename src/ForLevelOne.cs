@@ -44,7 +44,7 @@ public class ForLevelOne : MonoBehaviour
         {
             Tutorial.SetActive(true);
         }
-        IsItLevelOne = true;
+        IsItLevelOne = PlayerPrefs.GetInt("LevelNumber") == 1;
     }
     // Start is called before the first frame update
     void Start()

@@ -836,8 +836,10 @@ public class GamePlay : MonoBehaviour
 		switch (Pnl) {
 		case "GamePnl":
 			// This is what actually unpauses after Resume. Update still runs at a time scale of 0,
-			// so the next frame sets it back to 1.
-			Time.timeScale = 1;
+			// so the next frame sets it back to 1, unless the rate panel holds time stopped.
+			if (!RatePnl.activeSelf) {
+				Time.timeScale = 1;
+			}
 			GamePnl.gameObject.SetActive (true);
 			LoadingPnl.gameObject.SetActive (false);
 			CompletePnl.gameObject.SetActive (false);

@@ -17,9 +17,9 @@ public class HumanAI : MonoBehaviour {
     // Update is called once per frame
     void Update()
     {
-        // Any distance under 0.7 counts as arrival. The agent also reads near zero before a path
-        // is computed, which can skip a point early.
-        if (agent.remainingDistance < 0.7f)
+        // Any distance under 0.7 counts as arrival. The distance is read only once the path is
+        // computed: before that it is stale, near zero, and would skip a point.
+        if (!agent.pathPending && agent.remainingDistance < 0.7f)
         {
             NextPoint();
         }

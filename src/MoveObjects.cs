@@ -12,7 +12,7 @@ public class MoveObjects : MonoBehaviour {
     
     // Use this for initialization
     void Start () {
-        wheelRotateScript = FindObjectOfType(typeof(wheelRotate)) as wheelRotate;
+        wheelRotateScript = GetComponentInChildren<wheelRotate>();
         agent = GetComponent<UnityEngine.AI.NavMeshAgent>();
         Anim = GetComponent<Animation>(); 
         // Autobraking is off so the car keeps its speed through each waypoint instead of stopping.
@@ -34,8 +34,9 @@ public class MoveObjects : MonoBehaviour {
     // Update is called once per frame
     void Update () {
 
-        // A 0.5 threshold switches to the next waypoint shortly before arrival.
-        if (agent.remainingDistance<0.5f)
+        // A 0.5 threshold switches to the next waypoint shortly before arrival. The distance is
+        // read only on an active agent whose path is computed.
+        if (agent.enabled && !agent.pathPending && agent.remainingDistance<0.5f)
         {
 
             GotoNextPoint();
@@ -56,8 +57,7 @@ public class MoveObjects : MonoBehaviour {
                 transform.GetChild(i).GetComponent<wheelRotate>().enabled = false;
              
             }
-            // This is the first wheelRotate found in the scene, which may belong to another car,
-            // and it is never re-enabled on exit.
+            // This car's first wheelRotate, on itself or a child; it turns again on exit.
             wheelRotateScript.enabled = false;
             agent.enabled = false;
         }
@@ -74,6 +74,7 @@ public class MoveObjects : MonoBehaviour {
                 transform.GetChild(i).GetComponent<wheelRotate>().enabled =true;
 
             }
+            wheelRotateScript.enabled = true;
             // Turning the agent back on resumes the patrol toward the destination it had before.
             agent.enabled = true;
         }

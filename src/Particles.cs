@@ -30,9 +30,13 @@ public class Particles : MonoBehaviour
         {
             FindObjectOfType<GamePlay>().gameObject.GetComponent<Greyman.OffScreenIndicator>().RemoveIndicator(transform);
         }
+        else
+        {
+            // Only the player collects the point.
+            return;
+        }
 
-        // PSbool limits the 30-point award to the first trigger. Any collider counts here, not
-        // just the player.
+        // PSbool limits the 30-point award to the first trigger.
         if (PSbool)
         {
             GamePlay.Score += 30;  

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.AI;
@@ -39,6 +40,10 @@ public class FightTests : Game
         Do("wait 2");
         Assert.True(enemy.EnemyAnimator.GetBool("KickPunch"));
         Assert.False(enemy.EnemyAnimator.GetBool("Run"));
+        Assert.Equal(0f, enemy.agent.speed);
+        var at = enemy.transform.position;
+        Do(FormattableString.Invariant($"move {Player} {at.x - 2} {at.y} {at.z}"), "wait 0.05");
+        Assert.True(enemy.EnemyAnimator.GetBool("KickPunch"));
         Assert.Equal(0f, enemy.agent.speed);
         Do("event Enemy1 FncAttack true", "touch Enemy1Foot " + Player, "wait 0.05");
         Assert.Equal(27, Mission.Health.CurrentHp);

@@ -13,6 +13,9 @@ public class LevelTests : Game
         Start(3);
         var move = Object.FindObjectOfType<MoveBehaviour>();
         var ring = Find("Ring1");
+        Do("touch Ring1 Car");
+        Assert.Equal(0, GamePlay.Score);
+        Assert.True(ring.activeSelf);
         Do("touch Ring1 " + Player);
         Assert.Equal(30, GamePlay.Score);
         Assert.False(ring.activeSelf);
@@ -102,6 +105,9 @@ public class LevelTests : Game
         Do("wait 3.2");
         Assert.True(Mission.CompletePnl.activeSelf);
         Assert.Equal(2, PlayerPrefs.GetInt("ToatalUnlockLevels"));
+        Start(2);
+        Do("press Punch", "wait 0.6", "press Punch", "wait 0.05");
+        Assert.NotEqual("You can kick using this button", Mission.MainTextTut.text);
     }
 
     [Fact]

@@ -60,7 +60,7 @@ public class MissionTests : Game
         Launch();
         PlayerPrefs.SetInt("ToatalUnlockLevels", 2);
         PlayerPrefs.SetInt("TotalCash", 500);
-        Do("press Play", "wait 0.1", "press Level2", "wait 5", "press Desok", "wait 0.1");
+        Do("press Play", "wait 0.1", "press Level2", "wait 5", "press Desok", "press Pause", "wait 0.1", "press Resume", "wait 0.1");
         Kill("Enemy1");
         Kill("Enemy2");
         Kill("Enemy3");
@@ -70,6 +70,9 @@ public class MissionTests : Game
         Do("wait 0.6");
         Assert.True(Mission.RatePnl.activeInHierarchy);
         Assert.False(Mission.CompletePnl.activeSelf);
+        float held = Mission.Timer;
+        Do("wait 1");
+        Assert.Equal(held, Mission.Timer);
         Do("press RateNo", "wait 2");
         Assert.True(Mission.CompletePnl.activeSelf);
         Assert.False(Mission.RatePnl.activeInHierarchy);

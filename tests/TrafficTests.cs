@@ -19,6 +19,7 @@ public class TrafficTests : Game
         var stopped = Find("Car").transform.position;
         angle = wheel.rotation.eulerAngles.x;
         Do("wait 1");
+        Assert.DoesNotContain("inactive agent", Log);
         Assert.Equal(stopped, Find("Car").transform.position);
         Assert.Equal(angle, wheel.rotation.eulerAngles.x);
         Do("leave Car " + Player, "wait 0.1");

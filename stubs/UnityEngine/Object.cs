@@ -82,6 +82,14 @@ namespace UnityEngine
         public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
+
+        /// <summary>On this object first, then its children in order; inactive objects are skipped.</summary>
+        public T GetComponentInChildren<T>()
+        {
+            if (!gameObject.activeInHierarchy) return default;
+            var own = GetComponent<T>();
+            return own != null ? own : transform.children.Select(c => c.GetComponentInChildren<T>()).FirstOrDefault(t => t != null);
+        }
     }
 
     public class Behaviour : Component
@@ -94,6 +102,7 @@ namespace UnityEngine
         internal bool awoken, started;
 
         public void StartCoroutine(IEnumerator routine) { SceneManager.Resume(new SceneManager.Routine { owner = this, steps = routine }); }
+        public void StopAllCoroutines() { SceneManager.Stop(this); }
 
         public void Invoke(string methodName, float time) { SceneManager.invokes.Add((this, methodName, Time.time + time)); }
 

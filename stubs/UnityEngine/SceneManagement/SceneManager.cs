@@ -84,6 +84,8 @@ namespace UnityEngine.SceneManagement
             routines.Add(r);
         }
 
+        internal static void Stop(MonoBehaviour owner) { routines.RemoveAll(r => r.owner == owner); }
+
         static MonoBehaviour[] Behaviours() { return Object.FindObjectsOfType<MonoBehaviour>(); }
 
         /// <summary>Calls Awake once on each component of an active object.</summary>
