@@ -65,8 +65,7 @@ public class EnemyAI : MonoBehaviour {
         if (Health > 0 && !Death)
         {
             agent.SetDestination(Player.position);
-            Vector3 Plaayerdirection = Player.position - this.transform.position;
-            float sqrMag = Plaayerdirection.sqrMagnitude;
+            float sqrMag = (Player.position - this.transform.position).sqrMagnitude;
             // Distances are squared: 500 is about 22.4 units, 150 about 12.2. Beyond 22.4 the
             // enemy stands still. Between 12.2 and 22.4 no branch runs, so the last speed and
             // animation stay.
